@@ -43,8 +43,7 @@ namespace C64Calculator
                     if (++i == 3) break;
                 }
 
-                foreach (string arg in e.CommandLine)
-                    form.IntroduceArgs(args[1], args[2]);
+                form.IntroduceArgs(args[1], args[2]);
             }
 
             protected override void OnCreateMainForm()

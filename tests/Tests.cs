@@ -9,7 +9,7 @@ public class Tests
     {
         public Form1 With(params string[] commandLine)
         {
-            OnCreateMainForm();
+            if (MainForm == null) OnCreateMainForm();
             OnStartupNextInstance(new StartupNextInstanceEventArgs(Array.AsReadOnly(commandLine), true));
             return (Form1)MainForm;
         }
@@ -23,8 +23,12 @@ public class Tests
     }
 
     [Fact]
-    public void RelaunchWithOneNumberAsksForTwo()
+    public void RelaunchWithFewerNumbersAsksForTwo()
     {
-        Assert.Equal("Enter two numbers", new Relaunch().With("C64Calculator.exe", "6").Calculate("+"));
+        Relaunch relaunch = new Relaunch();
+        relaunch.With("C64Calculator.exe", "6", "3");
+        Assert.Equal("Enter two numbers", relaunch.With("C64Calculator.exe", "6").Calculate("+"));
+        relaunch.With("C64Calculator.exe", "6", "3");
+        Assert.Equal("Enter two numbers", relaunch.With().Calculate("+"));
     }
 }
